@@ -440,9 +440,9 @@ namespace Westwind.WebConnection.WebControls
         protected override void Render(System.Web.UI.HtmlTextWriter writer)
         {
             // Only a plain button is emitted. DisplayMode, CodeFile and Click are not read here.
-            // Text, Style and CssClass are concatenated as they are into single-quoted attributes,
-            // so their values must not contain a single quote.
-            writer.Write("<input type='button' value='" + this.Text + "' style='" + this.Style + "' class='" + this.CssClass + "' />"); 
+            // Text, the text of Style and CssClass are concatenated as they are into single-quoted
+            // attributes, so their values must not contain a single quote.
+            writer.Write("<input type='button' value='" + this.Text + "' style='" + this.Style.Value + "' class='" + this.CssClass + "' />"); 
         }
 
         /// <summary>
