@@ -703,18 +703,15 @@ namespace Westwind.WebConnection.WebControls
         }
 
         /// <summary>
-        /// This property is declared without override, so it hides the inherited ToolTip instead of
-        /// replacing it. Values set here go into _ToolTip, and the base control's tooltip rendering
-        /// does not see them.
+        /// Hidden from the designer; values go to the base control's tooltip, which renders them
+        /// as the title attribute.
         /// </summary>
         [Browsable(false)]
-        public string ToolTip
+        public override string ToolTip
         {
-            get { return _ToolTip; }
-            set { _ToolTip = value; }
+            get { return base.ToolTip; }
+            set { base.ToolTip = value; }
         }
-
-        string _ToolTip = "";
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ namespace Tests
             Assert.Contains("<a id=\"Home\" href=\"http://localhost/\">Home page</a>", html);
             Assert.Contains("<input type=\"image\" name=\"Save\" id=\"Save\" src=\"save.png\" />", html);
             Assert.Contains("<a id=\"Mail\" href=\"javascript:__doPostBack(", html);
-            Assert.Contains("<input type=\"file\" name=\"Upload\" id=\"Upload\" />", html);
+            Assert.Contains("<input type=\"file\" name=\"Upload\" id=\"Upload\" title=\"Pick a file\" />", html);
             Assert.Contains("style='color:red' class='btn'", html);
             Assert.Contains("IsCallback: False", html);
 
