@@ -103,7 +103,7 @@ namespace Westwind.WebConnection.WebControls
         }
 
 
-        [DefaultValue("false")]
+        [DefaultValue(false)]
         [Description("Determines if this field can be left blank")]
         public bool IsRequired
         {
@@ -430,7 +430,7 @@ namespace Westwind.WebConnection.WebControls
 
 
         [Description("The button Caption")]
-        [DefaultValue("ShowCode")]
+        [DefaultValue("Show Code")]
         public string Text
         {
             get { return _Text; }
@@ -452,10 +452,6 @@ namespace Westwind.WebConnection.WebControls
         private CodeDisplayModes _DisplayMode = CodeDisplayModes.VFP;
         private string _CodeFile = "";
         private string _Click = "";
-        /// <summary>
-        /// This field default matches the shown caption "Show Code". The DefaultValue attribute on
-        /// Text says "ShowCode", so the designer treats the real default as a changed value.
-        /// </summary>
         private string _Text = "Show Code";
     }
     

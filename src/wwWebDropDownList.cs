@@ -92,7 +92,7 @@ namespace Westwind.WebConnection.WebControls {
 
 	    private bool _IsRequired=false;
 	    [System.ComponentModel.Description("Determines if this field can be left blank")]
-	    [System.ComponentModel.DefaultValue("false")]
+	    [System.ComponentModel.DefaultValue(false)]
 	    public bool IsRequired 
 	    {
 		    get { return _IsRequired; }

@@ -31,12 +31,8 @@ namespace Westwind.WebConnection.WebControls
 		}
 	
         private int _CellPadding = 3;
-        /// <summary>
-        /// The attribute default is the bool false, but the property is int and starts at 3, so the
-        /// designer always treats it as changed.
-        /// </summary>
         [ Category("Behavior"),
-          DefaultValue(false),
+          DefaultValue(3),
           Description("If set centers the control.")]
 		public int CellPadding 
 		{

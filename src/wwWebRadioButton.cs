@@ -43,13 +43,9 @@ namespace Westwind.WebConnection.WebControls {
 			set { _ControlSource = value;  }
 		}
 
-		/// <summary>
-		/// The DefaultValue is the string "false", not the bool false, so the designer may not
-		/// treat false as the default.
-		/// </summary>
 		private bool _IsRequired=false;
 		[System.ComponentModel.Description("Determines if this field can be left blank")]
-		[System.ComponentModel.DefaultValue("false")]
+		[System.ComponentModel.DefaultValue(false)]
 		public bool IsRequired 
 		{
 			get { return _IsRequired; }
