@@ -776,8 +776,8 @@ namespace Westwind.WebConnection.WebControls
         [DefaultValue(PostBackModes.PostMethodParametersOnly)]
         public PostBackModes PostBackMode
         {
-            get { return this._PostBackFormData; }
-            set { this._PostBackFormData = value; }
+            get { return this._PostBackMode; }
+            set { this._PostBackMode = value; }
         }
         
 
@@ -860,7 +860,7 @@ namespace Westwind.WebConnection.WebControls
         /// The default 0 forces the first IsCallback read to look at the request.
         /// </summary>
         private int _IsCallback = 0;
-        private PostBackModes _PostBackFormData = PostBackModes.PostMethodParametersOnly;
+        private PostBackModes _PostBackMode = PostBackModes.PostMethodParametersOnly;
         private string _PostBackFormName = "";
         private string _ScriptLocation = "WebResource";
 
