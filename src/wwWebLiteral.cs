@@ -167,9 +167,6 @@ namespace Westwind.WebConnection.WebControls
         WebResource
     }
 
-    /// <summary>
-    /// LoginStatus ends with a trailing comma, which C# allows in an enum list.
-    /// </summary>
     public enum LoginRenderModes
     {
         /// <summary>

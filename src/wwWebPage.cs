@@ -18,9 +18,6 @@ namespace Westwind.WebConnection.WebControls
 	[ToolboxBitmap(typeof(System.Web.UI.WebControls.WebParts.PageCatalogPart))]
 	public class wwWebPage : System.Web.UI.WebControls.PlaceHolder {
 
-        /// <summary>
-        /// Declared apart from the other fields below; field order has no effect on defaults.
-        /// </summary>
         private int _CacheDuration=0;
 
 
